@@ -1,0 +1,28 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+
+namespace Poprawnie_zapalki
+{
+    public partial class Player1win : Microsoft.Phone.Controls.PhoneApplicationPage
+    {
+        public Player1win()
+        {
+            InitializeComponent();
+        }
+
+        private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            Uri uri = new Uri("/MainPage.xaml", UriKind.Relative);
+            this.NavigationService.Navigate(uri);
+        }
+
+        private void button1_Click(object sender, RoutedEventArgs e)
+        {
+
+            Uri uri = new Uri("/MainPage.xaml", UriKind.Relative);
+            this.NavigationService.Navigate(uri);
+        }
+    }
+}
