@@ -1,11 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
 
-using System.Windows.Resources;
 using System.Windows.Media.Imaging;
 
 namespace Poprawnie_zapalki

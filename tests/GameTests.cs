@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Media.Imaging;
+using System.Windows.Threading;
+using Microsoft.Phone.Controls;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Poprawnie_zapalki.Tests
+{
+    public class GameTests : IDisposable
+    {
+        private readonly App app = new App();
+
+        public void Dispose()
+        {
+            DispatcherTimer.RunTimers();
+        }
+
+        private PhoneApplicationPage Open(string address)
+        {
+            app.RootFrame.Navigate(new Uri(address, UriKind.Relative));
+            return app.RootFrame.Content;
+        }
+
+        private T Find<T>(string name)
+        {
+            return (T)app.RootFrame.Content.FindName(name);
+        }
+
+        private void Type(string box, string text)
+        {
+            Find<TextBox>(box).Tap();
+            Find<TextBox>(box).Text = text;
+        }
+
+        private int Count(string file)
+        {
+            return Enumerable.Range(0, 12).Count(i => (Find<Image>("image" + i).Source as BitmapImage)?.UriSource.OriginalString == "MatchesImage/" + file);
+        }
+
+        [Fact]
+        public void CPU1_breaks_one_or_two_matches_and_answers_a_move_a_second_later()
+        {
+            var page = (CPU1)Open("/CPU1.xaml");
+            int broken = Count("BROKEN.png");
+            Assert.InRange(broken, 1, 2);
+            Assert.Equal(12 - broken, page.A.Sum() + page.B.Sum() + page.C.Sum());
+
+            Type("textBox3", "2");
+            Find<Button>("button1").Tap();
+            Assert.Equal(2, Count("BURNED.png"));
+            Assert.Equal(broken, Count("BROKEN.png"));
+            int[] before = { page.A.Sum(), page.B.Sum(), page.C.Sum() };
+
+            DispatcherTimer.RunTimers();
+            int[] after = { page.A.Sum(), page.B.Sum(), page.C.Sum() };
+            Assert.Single(Enumerable.Range(0, 3).Where(row => before[row] != after[row]));
+            Assert.Equal(broken + before.Sum() - after.Sum(), Count("BROKEN.png"));
+        }
+
+        [Theory]
+        [InlineData("textBox1 2, textBox3 3, textBox2 1, textBox3 2", "Player1win")]
+        [InlineData("textBox1 1, textBox1 1, textBox1 1, textBox2 1, textBox2 1", "Player2win")]
+        public void CPU2_whoever_takes_the_last_match_loses(string moves, string result)
+        {
+            Open("/CPU2.xaml");
+            foreach (string move in moves.Split(", "))
+            {
+                Type(move.Split(' ')[0], move.Split(' ')[1]);
+                Find<Button>("button2").Tap();
+                DispatcherTimer.RunTimers();
+            }
+            Assert.Equal(result, app.RootFrame.Content.GetType().Name);
+        }
+
+        [Theory]
+        [InlineData("/PVPPP.xaml", "button1")]
+        [InlineData("/CPU1.xaml", "button1")]
+        [InlineData("/CPU2.xaml", "button2")]
+        public void A_count_in_one_row_sets_the_others_to_0_and_the_move_needs_more_than_0(string address, string button)
+        {
+            Open(address);
+            Type("textBox1", "2");
+            Type("textBox2", "3");
+            Assert.Equal("0", Find<TextBox>("textBox1").Text);
+            Assert.Equal("0", Find<TextBox>("textBox3").Text);
+            Assert.True(Find<Button>(button).IsEnabled);
+            Type("textBox2", "0");
+            Assert.False(Find<Button>(button).IsEnabled);
+
+            int taken = Count("BURNED.png") + Count("BROKEN.png");
+            Type("textBox3", "2");
+            Find<TextBox>("textBox1").Tap();
+            Assert.Equal("", Find<TextBox>("textBox1").Text);
+            Assert.True(Find<Button>(button).IsEnabled);
+            Find<Button>(button).Tap();
+            Assert.Equal(taken + 2, Count("BURNED.png") + Count("BROKEN.png"));
+        }
+    }
+}
