@@ -12,7 +12,7 @@ namespace Poprawnie_zapalki.Tests
 {
     public class GameTests : IDisposable
     {
-        private readonly App app = new App();
+        private readonly PhoneApplicationFrame frame = Phone.Program.Start();
 
         public void Dispose()
         {
@@ -21,13 +21,13 @@ namespace Poprawnie_zapalki.Tests
 
         private PhoneApplicationPage Open(string address)
         {
-            app.RootFrame.Navigate(new Uri(address, UriKind.Relative));
-            return app.RootFrame.Content;
+            frame.Navigate(new Uri(address, UriKind.Relative));
+            return frame.Content;
         }
 
         private T Find<T>(string name)
         {
-            return (T)app.RootFrame.Content.FindName(name);
+            return (T)frame.Content.FindName(name);
         }
 
         private void Type(string box, string text)
@@ -39,6 +39,38 @@ namespace Poprawnie_zapalki.Tests
         private int Count(string file)
         {
             return Enumerable.Range(0, 12).Count(i => (Find<Image>("image" + i).Source as BitmapImage)?.UriSource.OriginalString == "MatchesImage/" + file);
+        }
+
+        [Fact]
+        public void The_app_starts_on_the_menu_whose_buttons_open_the_games_and_back_leaves_a_game()
+        {
+            Assert.Equal("/MainPage.xaml", frame.Content.NavigationService.CurrentSource.OriginalString);
+            foreach (var game in new[] { "button1 PVPPP", "button2 CPU1", "button3 CPU2" })
+            {
+                Find<Button>(game.Split(' ')[0]).Tap();
+                Assert.Equal(game.Split(' ')[1], frame.Content.GetType().Name);
+                Assert.True(frame.BackKey());
+                Assert.IsType<MainPage>(frame.Content);
+            }
+        }
+
+        [Theory]
+        [InlineData("/Player1win.xaml", false)]
+        [InlineData("/Player1win.xaml", true)]
+        [InlineData("/Player2win.xaml", false)]
+        [InlineData("/Player2win.xaml", true)]
+        public void A_result_page_goes_to_the_menu_by_its_button_or_the_back_key(string address, bool backKey)
+        {
+            Open(address);
+            if (backKey)
+            {
+                Assert.True(frame.BackKey());
+            }
+            else
+            {
+                Find<Button>("button1").Tap();
+            }
+            Assert.IsType<MainPage>(frame.Content);
         }
 
         [Fact]
@@ -73,7 +105,7 @@ namespace Poprawnie_zapalki.Tests
                 Find<Button>("button2").Tap();
                 DispatcherTimer.RunTimers();
             }
-            Assert.Equal(result, app.RootFrame.Content.GetType().Name);
+            Assert.Equal(result, frame.Content.GetType().Name);
         }
 
         [Theory]
