@@ -36,6 +36,16 @@ namespace Poprawnie_zapalki.Tests
             Find<TextBox>(box).Text = text;
         }
 
+        private void Play(string moves, string button)
+        {
+            foreach (string move in moves.Split(", "))
+            {
+                Type(move.Split(' ')[0], move.Split(' ')[1]);
+                Find<Button>(button).Tap();
+                DispatcherTimer.RunTimers();
+            }
+        }
+
         private int Count(string file)
         {
             return Enumerable.Range(0, 12).Count(i => (Find<Image>("image" + i).Source as BitmapImage)?.UriSource.OriginalString == "MatchesImage/" + file);
@@ -99,12 +109,23 @@ namespace Poprawnie_zapalki.Tests
         public void CPU2_whoever_takes_the_last_match_loses(string moves, string result)
         {
             Open("/CPU2.xaml");
-            foreach (string move in moves.Split(", "))
-            {
-                Type(move.Split(' ')[0], move.Split(' ')[1]);
-                Find<Button>("button2").Tap();
-                DispatcherTimer.RunTimers();
-            }
+            Play(moves, "button2");
+            Assert.Equal(result, frame.Content.GetType().Name);
+        }
+
+        [Theory]
+        [InlineData("textBox3 5", "Player1win")]
+        [InlineData("textBox3 4, textBox3 1", "Player2win")]
+        public void PVPPP_players_take_turns_and_whoever_takes_the_last_match_wins(string lastMoves, string result)
+        {
+            Find<Button>("button1").Tap();
+            Play("textBox1 3", "button1");
+            Assert.Equal(3, Count("BROKEN.png"));
+            Assert.False(Find<TextBox>("textBox1").IsEnabled);
+            Play("textBox2 4", "button1");
+            Assert.Equal(4, Count("BURNED.png"));
+            Assert.False(Find<TextBox>("textBox2").IsEnabled);
+            Play(lastMoves, "button1");
             Assert.Equal(result, frame.Content.GetType().Name);
         }
 
