@@ -99,7 +99,7 @@ namespace Poprawnie_zapalki.Tests
 
             DispatcherTimer.RunTimers();
             int[] after = { page.A.Sum(), page.B.Sum(), page.C.Sum() };
-            Assert.Single(Enumerable.Range(0, 3).Where(row => before[row] != after[row]));
+            Assert.Single(Enumerable.Range(0, 3), row => before[row] != after[row]);
             Assert.Equal(broken + before.Sum() - after.Sum(), Count("BROKEN.png"));
         }
 
