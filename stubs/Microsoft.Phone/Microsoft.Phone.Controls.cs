@@ -33,7 +33,7 @@ namespace Microsoft.Phone.Controls
         {
             Type application = Application.Current.GetType();
             XElement xaml = Application.ReadXaml(application.Assembly, source.OriginalString.TrimStart('/'));
-            var page = (PhoneApplicationPage)Activator.CreateInstance(application.Assembly.GetType(Application.ReadClass(xaml), true));
+            var page = (PhoneApplicationPage)Activator.CreateInstance(application.Assembly.GetType((string)xaml.Attribute(Application.X + "Class"), true));
             page.NavigationService = new NavigationService(this, source);
             if (Content != null)
             {

@@ -30,7 +30,7 @@ namespace System.Windows
 
     public class Application
     {
-        private static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml";
+        internal static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml";
 
         public Application()
         {
@@ -52,11 +52,6 @@ namespace System.Windows
                 }
                 return XDocument.Load(stream).Root;
             }
-        }
-
-        internal static string ReadClass(XElement xaml)
-        {
-            return (string)xaml.Attribute(X + "Class");
         }
 
         // Builds the component's elements from its XAML, "/Assembly;component/Path.xaml".
