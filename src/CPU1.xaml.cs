@@ -96,7 +96,7 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox1.Text, out temp1);
             int.TryParse(textBox2.Text, out temp2);
             int.TryParse(textBox3.Text, out temp3);
-            if (temp1 + temp2 + temp3 != 0)
+            if (temp1 + temp2 + temp3 > 0)
             {
                 button1.IsEnabled = true;
             }
@@ -130,7 +130,7 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox1.Text, out temp1);
             int.TryParse(textBox2.Text, out temp2);
             int.TryParse(textBox3.Text, out temp3);
-            if (temp1 + temp2 + temp3 != 0)
+            if (temp1 + temp2 + temp3 > 0)
             {
                 button1.IsEnabled = true;
             }
@@ -164,7 +164,7 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox1.Text, out temp1);
             int.TryParse(textBox2.Text, out temp2);
             int.TryParse(textBox3.Text, out temp3);
-            if (temp1 + temp2 + temp3 != 0)
+            if (temp1 + temp2 + temp3 > 0)
             {
                 button1.IsEnabled = true;
             }
@@ -516,6 +516,7 @@ namespace Poprawnie_zapalki
                     }
                     break;
             }
+            button1.IsEnabled = false;
             Timer.Start();
         }
 

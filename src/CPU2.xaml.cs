@@ -41,6 +41,7 @@ namespace Poprawnie_zapalki
         {
             Uri u = new Uri("/MainPage.xaml", UriKind.Relative);
             this.NavigationService.Navigate(u);
+            e.Cancel = true;
         }
         private void textBox1_TextChanged(object sender, TextChangedEventArgs e)
         {
@@ -63,7 +64,7 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox2.Text, out it2);
             int it3;
             int.TryParse(textBox3.Text, out it3);
-            if ((((it1 + it2) + it3) != 0))
+            if ((((it1 + it2) + it3) > 0))
             {
                 button2.IsEnabled = true;
                 return;
@@ -102,7 +103,7 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox2.Text, out it2);
             int it3;
             int.TryParse(textBox3.Text, out it3);
-            if ((((it1 + it2) + it3) != 0))
+            if ((((it1 + it2) + it3) > 0))
             {
                 button2.IsEnabled = true;
                 return;
@@ -141,7 +142,7 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox2.Text, out it2);
             int it3;
             int.TryParse(textBox3.Text, out it3);
-            if ((((it1 + it2) + it3) != 0))
+            if ((((it1 + it2) + it3) > 0))
             {
                 button2.IsEnabled = true;
                 return;
@@ -173,9 +174,10 @@ namespace Poprawnie_zapalki
             {
                 textBox3.Text = "0";
             }
-            int u1 = int.Parse(((textBox1.Text).ToString()));
-            int u2 = int.Parse(((textBox2.Text).ToString()));
-            int u3 = int.Parse(((textBox3.Text).ToString()));
+            int u1, u2, u3;
+            int.TryParse(textBox1.Text, out u1);
+            int.TryParse(textBox2.Text, out u2);
+            int.TryParse(textBox3.Text, out u3);
             int sum1 = 0;
             int sum2 = 0;
             int sum3 = 0;
@@ -489,6 +491,7 @@ namespace Poprawnie_zapalki
                     break;
 
             }
+            button2.IsEnabled = false;
             Timer.Start();
         }
         private void Timer_Tick(object sender, EventArgs e)

@@ -28,6 +28,7 @@ namespace Poprawnie_zapalki
              // Navigate to the new page
             Uri Thesite6 = new Uri("/MainPage.xaml", UriKind.Relative);
             NavigationService.Navigate(Thesite6);
+            e.Cancel = true;
         }
         private void textBox1_TextChanged(object sender, TextChangedEventArgs e)
         {
@@ -46,7 +47,7 @@ namespace Poprawnie_zapalki
             int tmp3;
             Int32.TryParse(textBox3.Text, out tmp3);
             int sum = tmp1 + tmp2 + tmp3;
-            if (sum != 0)
+            if (sum > 0)
             {
                 button1.IsEnabled = true;
             }
@@ -78,7 +79,7 @@ namespace Poprawnie_zapalki
             int tmp3;
             Int32.TryParse(textBox3.Text, out tmp3);
             int sum = tmp1 + tmp2 + tmp3;
-            if (sum != 0)
+            if (sum > 0)
             {
                 button1.IsEnabled = true;
             }
@@ -110,7 +111,7 @@ namespace Poprawnie_zapalki
             int tmp3;
             Int32.TryParse(textBox3.Text, out tmp3);
             int sum = tmp1 + tmp2 + tmp3;
-            if (sum != 0)
+            if (sum > 0)
             {
                 button1.IsEnabled = true;
             }
@@ -765,9 +766,9 @@ namespace Poprawnie_zapalki
                     }
                 }
 
-            if (suma1 == 0) { textBox1.IsEnabled = false; }
-            if (suma2 == 0) { textBox2.IsEnabled = false; }
-            if (suma3 == 0) { textBox3.IsEnabled = false; }
+            if (suma1 == 0) { textBox1.IsEnabled = false; textBox1.Text = "0"; }
+            if (suma2 == 0) { textBox2.IsEnabled = false; textBox2.Text = "0"; }
+            if (suma3 == 0) { textBox3.IsEnabled = false; textBox3.Text = "0"; }
 
         }
 

@@ -16,6 +16,7 @@ namespace Poprawnie_zapalki
         {
             Uri uri = new Uri("/MainPage.xaml", UriKind.Relative);
             this.NavigationService.Navigate(uri);
+            e.Cancel = true;
         }
 
         private void button1_Click(object sender, RoutedEventArgs e)

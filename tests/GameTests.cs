@@ -122,6 +122,7 @@ namespace Poprawnie_zapalki.Tests
             Play("textBox1 3", "button1");
             Assert.Equal(3, Count("BROKEN.png"));
             Assert.False(Find<TextBox>("textBox1").IsEnabled);
+            Find<Button>("button1").Tap();
             Play("textBox2 4", "button1");
             Assert.Equal(4, Count("BURNED.png"));
             Assert.False(Find<TextBox>("textBox2").IsEnabled);
@@ -149,6 +150,7 @@ namespace Poprawnie_zapalki.Tests
             Find<TextBox>("textBox1").Tap();
             Assert.Equal("", Find<TextBox>("textBox1").Text);
             Assert.True(Find<Button>(button).IsEnabled);
+            Type("textBox2", "x");
             Find<Button>(button).Tap();
             Assert.Equal(taken + 2, Count("BURNED.png") + Count("BROKEN.png"));
         }
