@@ -10,7 +10,7 @@ namespace Poprawnie_zapalki
     public partial class PVPPP : PhoneApplicationPage
     {
         public int[] A, B, C;
-        public int zmienna;
+        public int numer_ruchu;
         // Constructor
         public PVPPP()
         {
@@ -26,8 +26,8 @@ namespace Poprawnie_zapalki
         private void MainPage_BackKeyPress(object sender, System.ComponentModel.CancelEventArgs e)
         {
              // Navigate to the new page
-            Uri Thesite6 = new Uri("/MainPage.xaml", UriKind.Relative);
-            NavigationService.Navigate(Thesite6);
+            Uri uri = new Uri("/MainPage.xaml", UriKind.Relative);
+            NavigationService.Navigate(uri);
             e.Cancel = true;
         }
         private void textBox1_TextChanged(object sender, TextChangedEventArgs e)
@@ -64,9 +64,9 @@ namespace Poprawnie_zapalki
 
         private void textBox2_TextChanged(object sender, TextChangedEventArgs e)
         {
-            int Zapalka_1;
-            Int32.TryParse(textBox2.Text, out Zapalka_1);
-            if (Zapalka_1 != 0)
+            int Zapalka_2;
+            Int32.TryParse(textBox2.Text, out Zapalka_2);
+            if (Zapalka_2 != 0)
             {
                 textBox1.Text = "0";
                 textBox3.Text = "0";
@@ -96,9 +96,9 @@ namespace Poprawnie_zapalki
        private void textBox3_TextChanged(object sender, TextChangedEventArgs e)
 
         {
-            int Zapalka_1;
-            Int32.TryParse(textBox3.Text, out Zapalka_1);
-            if (Zapalka_1 != 0)
+            int Zapalka_3;
+            Int32.TryParse(textBox3.Text, out Zapalka_3);
+            if (Zapalka_3 != 0)
             {
                 textBox1.Text = "0";
                 textBox2.Text = "0";
@@ -127,7 +127,7 @@ namespace Poprawnie_zapalki
 
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-            zmienna += 1;
+            numer_ruchu += 1;
             int Zapalka_1;
             Int32.TryParse(textBox1.Text, out Zapalka_1);
             int Zapalka_2;
@@ -156,7 +156,7 @@ namespace Poprawnie_zapalki
             if (suma2 == 0) { textBox2.IsEnabled = false; }
             if (suma3 == 0) { textBox3.IsEnabled = false; }
 
-            if (zmienna % 2 == 0)
+            if (numer_ruchu % 2 == 0)
             {
 
 
@@ -754,15 +754,15 @@ namespace Poprawnie_zapalki
                 {
                     button1.IsEnabled = false;
 
-                    if (zmienna % 2 == 0)
+                    if (numer_ruchu % 2 == 0)
                     {
-                        Uri Thesite6 = new Uri("/Player2win.xaml", UriKind.Relative);
-                        NavigationService.Navigate(Thesite6);
+                        Uri uri = new Uri("/Player2win.xaml", UriKind.Relative);
+                        NavigationService.Navigate(uri);
                     }
                     else
                     {
-                        Uri Thesite6 = new Uri("/Player1win.xaml", UriKind.Relative);
-                        NavigationService.Navigate(Thesite6);
+                        Uri uri = new Uri("/Player1win.xaml", UriKind.Relative);
+                        NavigationService.Navigate(uri);
                     }
                 }
 
