@@ -181,20 +181,17 @@ namespace Poprawnie_zapalki
             int sum1 = 0;
             int sum2 = 0;
             int sum3 = 0;
-            int i;
-            for (i = 0; i < 3; i++)
+            for (int i = 0; i < 3; i++)
             {
                 sum1 += A[i];
             }
-            int j;
-            for (j = 0; j < 4; j++)
+            for (int i = 0; i < 4; i++)
             {
-                sum2 += B[j];
+                sum2 += B[i];
             }
-            int k;
-            for (k = 0; k < 5; k++)
+            for (int i = 0; i < 5; i++)
             {
-                sum3 += C[k];
+                sum3 += C[i];
             }
             if (sum1 == 0)
             {
@@ -500,20 +497,17 @@ namespace Poprawnie_zapalki
             int sum1 = 0;
             int sum2 = 0;
             int sum3 = 0;
-            int i;
-            for (i = 0; i < 3; i++)
+            for (int i = 0; i < 3; i++)
             {
                 sum1 += A[i];
             }
-            int j;
-            for (j = 0; j < 4; j++)
+            for (int i = 0; i < 4; i++)
             {
-                sum2 += B[j];
+                sum2 += B[i];
             }
-            int k;
-            for (k = 0; k < 5; k++)
+            for (int i = 0; i < 5; i++)
             {
-                sum3 += C[k];
+                sum3 += C[i];
 
             }
             ComputerMove(sum1, sum2, sum3);
@@ -524,20 +518,17 @@ namespace Poprawnie_zapalki
             sum1 = 0;
             sum2 = 0;
             sum3 = 0;
-            int c1;
-            for (c1 = 0; c1 < 3; c1++)
+            for (int i = 0; i < 3; i++)
             {
-                sum1 += A[c1];
+                sum1 += A[i];
             }
-            int c2;
-            for (c2 = 0; c2 < 4; c2++)
+            for (int i = 0; i < 4; i++)
             {
-                sum2 += B[c2];
+                sum2 += B[i];
             }
-            int c3;
-            for (c3 = 0; c3 < 5; c3++)
+            for (int i = 0; i < 5; i++)
             {
-                sum3 += C[c3];
+                sum3 += C[i];
             }
             if (sum1 == 0)
             {
@@ -594,8 +585,7 @@ namespace Poprawnie_zapalki
 
             if (sum1 + sum2 == 0)
             {
-                int i3 = sum3 - 1;
-                switch (i3)
+                switch (sum3 - 1)
                 {
                     case 1:
                         C[3] = 0;
@@ -634,8 +624,7 @@ namespace Poprawnie_zapalki
 
             if (sum1 + sum3 == 0)
             {
-                int i2 = sum2 - 1;
-                switch (i2)
+                switch (sum2 - 1)
                 {
                     case 1:
                         B[2] = 0;
@@ -662,8 +651,7 @@ namespace Poprawnie_zapalki
 
             if (sum2 + sum3 == 0)
             {
-                int i1 = sum1 - 1;
-                switch (i1)
+                switch (sum1 - 1)
                 {
                     case 1:
                         A[1] = 0;
@@ -775,8 +763,7 @@ namespace Poprawnie_zapalki
 
                 if (sum3 > 1)
                 {
-                    int i = sum3;
-                    switch (i)
+                    switch (sum3)
                     {
                         case 2:
                             C[3] = 0;
@@ -825,8 +812,7 @@ namespace Poprawnie_zapalki
 
                 if (sum2 > 1)
                 {
-                    int i = sum2;
-                    switch (i)
+                    switch (sum2)
                     {
                         case 2:
                             B[2] = 0;
@@ -863,8 +849,7 @@ namespace Poprawnie_zapalki
 
                 if (sum1 > 1)
                 {
-                    int i = sum1;
-                    switch (i)
+                    switch (sum1)
                     {
                         case 2:
                             A[1] = 0;
@@ -888,16 +873,14 @@ namespace Poprawnie_zapalki
             }
             if ((sum1 == 0) && (sum2 != sum3))
             {
-                int N;
                 if (sum2 > sum3)
                 {
 
-                    N = sum2 - sum3;
-                    int i = sum2;
-                    switch (i)
+                    int diff = sum2 - sum3;
+                    switch (sum2)
                     {
                         case 4:
-                            switch (N)
+                            switch (diff)
                             {
                                 case 1:
                                     B[0] = 0;
@@ -923,7 +906,7 @@ namespace Poprawnie_zapalki
                             break;
 
                         case 3:
-                            switch (N)
+                            switch (diff)
                             {
                                 case 1:
                                     B[1] = 0;
@@ -947,13 +930,11 @@ namespace Poprawnie_zapalki
                     return;
 
                 }
-                int N2;
-                N2 = sum3 - sum2;
-                int i2 = sum3;
-                switch (i2)
+                int diff2 = sum3 - sum2;
+                switch (sum3)
                 {
                     case 5:
-                        switch (N2)
+                        switch (diff2)
                         {
                             case 1:
                                 C[0] = 0;
@@ -989,7 +970,7 @@ namespace Poprawnie_zapalki
                         }
                         break;
                     case 4:
-                        switch (N2)
+                        switch (diff2)
                         {
                             case 1:
                                 C[1] = 0;
@@ -1015,7 +996,7 @@ namespace Poprawnie_zapalki
                         break;
 
                     case 3:
-                        switch (N2)
+                        switch (diff2)
                         {
                             case 1:
                                 C[2] = 0;
@@ -1041,16 +1022,14 @@ namespace Poprawnie_zapalki
             if ((sum2 == 0) && (sum1 != sum3))
             {
 
-                int N;
                 if (sum3 > sum1)
                 {
 
-                    N = sum3 - sum1;
-                    int i = sum3;
-                    switch (i)
+                    int diff = sum3 - sum1;
+                    switch (sum3)
                     {
                         case 5:
-                            switch (N)
+                            switch (diff)
                             {
                                 case 2:
                                     C[0] = 0;
@@ -1082,7 +1061,7 @@ namespace Poprawnie_zapalki
                             break;
 
                         case 4:
-                            switch (N)
+                            switch (diff)
                             {
                                 case 1:
                                     C[1] = 0;
@@ -1107,7 +1086,7 @@ namespace Poprawnie_zapalki
                             }
                             break;
                         case 3:
-                            switch (N)
+                            switch (diff)
                             {
                                 case 1:
                                     C[2] = 0;
@@ -1131,13 +1110,11 @@ namespace Poprawnie_zapalki
                     return;
 
                 }
-                int N2;
-                N2 = sum1 - sum3;
-                int i2 = sum1;
-                switch (i2)
+                int diff2 = sum1 - sum3;
+                switch (sum1)
                 {
                     case 3:
-                        switch (N2)
+                        switch (diff2)
                         {
                             case 1:
                                 A[0] = 0;
@@ -1163,16 +1140,14 @@ namespace Poprawnie_zapalki
             if ((sum3 == 0) && (sum1 != sum2))
             {
 
-                int N;
                 if (sum2 > sum1)
                 {
 
-                    N = sum2 - sum1;
-                    int i = sum2;
-                    switch (i)
+                    int diff = sum2 - sum1;
+                    switch (sum2)
                     {
                         case 4:
-                            switch (N)
+                            switch (diff)
                             {
                                 case 1:
                                     B[0] = 0;
@@ -1197,7 +1172,7 @@ namespace Poprawnie_zapalki
                             }
                             break;
                         case 3:
-                            switch (N)
+                            switch (diff)
                             {
                                 case 1:
                                     B[1] = 0;
@@ -1222,13 +1197,11 @@ namespace Poprawnie_zapalki
                     return;
 
                 }
-                int N2;
-                N2 = sum1 - sum2;
-                int i2 = sum1;
-                switch (i2)
+                int diff2 = sum1 - sum2;
+                switch (sum1)
                 {
                     case 3:
-                        switch (N2)
+                        switch (diff2)
                         {
                             case 1:
                                 A[0] = 0;
@@ -1443,11 +1416,9 @@ namespace Poprawnie_zapalki
             }
             else if ((sum1 == 1 && sum2 == 2 && sum3 == 3) || (sum1 == 1 && sum2 == 3 && sum3 == 2) || (sum1 == 2 && sum2 == 3 && sum3 == 1) || (sum1 == 2 && sum2 == 1 && sum3 == 3) || (sum1 == 3 && sum2 == 2 && sum3 == 1) || (sum1 == 3 && sum2 == 1 && sum3 == 2))
             {
-                int z;
                 if (sum1 > 0)
                 {
-                    z = sum1;
-                    switch (z)
+                    switch (sum1)
                     {
                         case 1:
                             A[2] = 0;
@@ -1465,11 +1436,9 @@ namespace Poprawnie_zapalki
 
                     }
                 }
-                int z2;
                 if (sum2 > 0)
                 {
-                    z2 = sum2;
-                    switch (z2)
+                    switch (sum2)
                     {
                         case 1:
                             B[3] = 0;
@@ -1493,11 +1462,9 @@ namespace Poprawnie_zapalki
 
                     }
                 }
-                int z3;
                 if (sum3 > 0)
                 {
-                    z3 = sum3;
-                    switch (z3)
+                    switch (sum3)
                     {
                         case 1:
                             C[4] = 0;
@@ -1534,11 +1501,9 @@ namespace Poprawnie_zapalki
             }
             if (((sum1 == sum2) && (sum3 == 0)) || ((sum2 == sum3) && (sum1 == 0)) || ((sum1 == sum3) && (sum2 == 0)))
             {
-                int zs1;
                 if (sum1 > 0)
                 {
-                    zs1 = sum1;
-                    switch (zs1)
+                    switch (sum1)
                     {
                         case 1:
                             A[2] = 0;
@@ -1557,11 +1522,9 @@ namespace Poprawnie_zapalki
 
                     }
                 }
-                int z2;
                 if (sum2 > 0)
                 {
-                    z2 = sum2;
-                    switch (z2)
+                    switch (sum2)
                     {
                         case 1:
                             B[3] = 0;
@@ -1585,11 +1548,9 @@ namespace Poprawnie_zapalki
 
                     }
                 }
-                int z3;
                 if (sum3 > 0)
                 {
-                    z3 = sum3;
-                    switch (z3)
+                    switch (sum3)
                     {
                         case 1:
                             C[4] = 0;
@@ -1628,8 +1589,7 @@ namespace Poprawnie_zapalki
             {
                 if (sum1 == 2 || sum1 == 1)
                 {
-                    int zzz2 = sum2;
-                    switch (zzz2)
+                    switch (sum2)
                     {
                         case 1:
                             B[3] = 0;
