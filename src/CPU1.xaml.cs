@@ -88,7 +88,7 @@ namespace Poprawnie_zapalki
                     textBox3.Text = "0";
                 }
             }
-            if (textBox1.Text.ToString() == null)
+            if (textBox1.Text == null)
             {
                 textBox1.Text = "0";
             }
@@ -122,7 +122,7 @@ namespace Poprawnie_zapalki
                     textBox3.Text = "0";
                 }
             }
-            if (textBox2.Text.ToString() == null)
+            if (textBox2.Text == null)
             {
                 textBox2.Text = "0";
             }
@@ -156,7 +156,7 @@ namespace Poprawnie_zapalki
                     textBox2.Text = "0";
                 }
             }
-            if (textBox3.Text.ToString() == null)
+            if (textBox3.Text == null)
             {
                 textBox3.Text = "0";
             }

@@ -47,13 +47,13 @@ namespace Poprawnie_zapalki
         {
             int tmp;
             int.TryParse(textBox1.Text, out tmp);
-            if (((tmp) != 0))
+            if (tmp != 0)
             {
                 textBox2.Text = "0";
                 textBox3.Text = "0";
 
             }
-            if (((textBox1.Text).ToString()) == null)
+            if (textBox1.Text == null)
             {
                 textBox1.Text = "0";
 
@@ -64,35 +64,31 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox2.Text, out it2);
             int it3;
             int.TryParse(textBox3.Text, out it3);
-            if ((((it1 + it2) + it3) > 0))
+            if (it1 + it2 + it3 > 0)
             {
                 button2.IsEnabled = true;
                 return;
 
             }
             button2.IsEnabled = false;
-            return;
-
         }
 
         private void textBox1_GotFocus(object sender, RoutedEventArgs e)
         {
             textBox1.Text = "";
-            return;
-
         }
 
         private void textBox2_TextChanged(object sender, TextChangedEventArgs e)
         {
             int tmp;
             int.TryParse(textBox2.Text, out tmp);
-            if (((tmp) != 0))
+            if (tmp != 0)
             {
                 textBox1.Text = "0";
                 textBox3.Text = "0";
 
             }
-            if (((textBox2.Text).ToString()) == null)
+            if (textBox2.Text == null)
             {
                 textBox2.Text = "0";
 
@@ -103,35 +99,31 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox2.Text, out it2);
             int it3;
             int.TryParse(textBox3.Text, out it3);
-            if ((((it1 + it2) + it3) > 0))
+            if (it1 + it2 + it3 > 0)
             {
                 button2.IsEnabled = true;
                 return;
 
             }
             button2.IsEnabled = false;
-            return;
-
         }
 
         private void textBox2_GotFocus(object sender, RoutedEventArgs e)
         {
             textBox2.Text = "";
-            return;
-
         }
 
         private void textBox3_TextChanged(object sender, TextChangedEventArgs e)
         {
             int tmp;
             int.TryParse(textBox3.Text, out tmp);
-            if (((tmp) != 0))
+            if (tmp != 0)
             {
                 textBox1.Text = "0";
                 textBox2.Text = "0";
 
             }
-            if (((textBox3.Text).ToString()) == null)
+            if (textBox3.Text == null)
             {
                 textBox3.Text = "0";
 
@@ -142,7 +134,7 @@ namespace Poprawnie_zapalki
             int.TryParse(textBox2.Text, out it2);
             int it3;
             int.TryParse(textBox3.Text, out it3);
-            if ((((it1 + it2) + it3) > 0))
+            if (it1 + it2 + it3 > 0)
             {
                 button2.IsEnabled = true;
                 return;
@@ -155,8 +147,6 @@ namespace Poprawnie_zapalki
         private void textBox3_GotFocus(object sender, RoutedEventArgs e)
         {
             textBox3.Text = "";
-            return;
-
         }
         private void ruch(object sender, RoutedEventArgs e)
 
